@@ -1,0 +1,11 @@
+namespace Quaranix.Backend.External.Admin.Contracts.Requests;
+
+/// <summary>
+/// Both bounds are nullable; callers may omit either or both.
+/// </summary>
+public record AdminGetAdministrativeRecordRequest
+{
+    public DateTime? From { get; init; }
+
+    public DateTime? To { get; init; }
+}

@@ -1,0 +1,8 @@
+namespace Quaranix.Backend.Shared.ExceptionHandling.BadRequest;
+
+/// <summary>
+/// Reply status is fixed at 400; subclasses supply only the body.
+/// </summary>
+public abstract class BadRequestException(ErrorInfo errorInfo) : AbstractFormattableException<ErrorInfo>(errorInfo, 400)
+{
+}

@@ -1,0 +1,21 @@
+namespace Quaranix.Backend.Shared.ExceptionHandling.NotFound;
+
+public class EntityNotFoundException : NotFoundException
+{
+    public EntityNotFoundException(string resource, string type, string value) : base(new ErrorInfo
+    {
+        StatusCode = 404,
+        Message = $"Resource '{resource}' with {type} '{value}' could not be found"
+    })
+    {
+    }
+
+    /// <summary>
+    /// Shorthand with type "id": ("User", "42") gives "Resource 'User' with id '42' could not be
+    /// found".
+    /// </summary>
+    public EntityNotFoundException(string resource, string id) : this(resource, "id", id)
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+namespace Quaranix.Backend.Shared.ExceptionHandling.NotFound;
+
+/// <summary>
+/// Same message shape as the id form of EntityNotFoundException; reply status 404.
+/// </summary>
+public class FileNotFound(string resource, string id) : NotFoundException(new ErrorInfo
+{
+    StatusCode = 404,
+    Message = $"Resource '{resource}' with id '{id}' could not be found"
+});

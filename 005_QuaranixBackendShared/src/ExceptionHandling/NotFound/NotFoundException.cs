@@ -1,0 +1,8 @@
+namespace Quaranix.Backend.Shared.ExceptionHandling.NotFound;
+
+/// <summary>
+/// Reply status is fixed at 404; subclasses supply only the body.
+/// </summary>
+public abstract class NotFoundException(ErrorInfo errorInfo) : AbstractFormattableException<ErrorInfo>(errorInfo, 404)
+{
+}

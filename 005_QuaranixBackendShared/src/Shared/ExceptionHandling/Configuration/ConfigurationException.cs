@@ -1,0 +1,14 @@
+using Quaranix.Backend.Shared.ExceptionHandling;
+
+namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.Configuration;
+
+/// <summary>
+/// Example: ("Mailer", "host missing") gives "Mailer is not configured properly: host missing".
+/// </summary>
+public class ConfigurationException(string componentName, string message) : AbstractFormattableException<ErrorInfo>(new ErrorInfo
+{
+    Message = $"{componentName} is not configured properly: {message}",
+    StatusCode = 500
+}, 500)
+{
+}

@@ -1,0 +1,8 @@
+namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.ExternalApi;
+
+/// <summary>
+/// Always 503 in both reply and body, with no ApiResponse attached.
+/// </summary>
+public class ServiceNotProperlyConfiguredException(string parameterName) : ExternalApiException(503, $"Parameter '{parameterName}' is not configured")
+{
+}

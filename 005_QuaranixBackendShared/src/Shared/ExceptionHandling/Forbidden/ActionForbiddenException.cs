@@ -1,0 +1,17 @@
+using Quaranix.Backend.Shared.ExceptionHandling;
+
+namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.Forbidden;
+
+public class ActionForbiddenException : ForbiddenException
+{
+    /// <summary>
+    /// Example: ("delete", "invoice") gives "Action 'delete' not allowed on resource 'invoice'".
+    /// </summary>
+    public ActionForbiddenException(string action, string resource) : base(new ErrorInfo
+    {
+        StatusCode = 403,
+        Message = $"Action '{action}' not allowed on resource '{resource}'"
+    })
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using Quaranix.Backend.Shared.ExceptionHandling;
+
+namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.TooManyRequests;
+
+public class TooManyRequestsException : AbstractFormattableException<ErrorInfo>
+{
+    /// <summary>
+    /// Body StatusCode and reply status are both 429; keep the two equal.
+    /// </summary>
+    public TooManyRequestsException(string message) : base(new ErrorInfo
+    {
+        Message = message,
+        StatusCode = 429
+    }, 429 /*Too many requests*/)
+    {
+    }
+}
