@@ -6,7 +6,7 @@ namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.ExternalApi;
 /// <summary>
 /// ErrorInfo plus the response received from an external API.
 /// </summary>
-public record ExternalApiErrorInfo : ErrorInfo
+public partial record ExternalApiErrorInfo : ErrorInfo
 {
     public ExternalApiErrorInfo()
     {
@@ -22,6 +22,4 @@ public record ExternalApiErrorInfo : ErrorInfo
     {
         ApiResponse = original.ApiResponse;
     }
-
-    public object? ApiResponse { get; init; }
 }

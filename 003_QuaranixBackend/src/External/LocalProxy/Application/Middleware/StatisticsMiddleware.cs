@@ -1,5 +1,3 @@
-using Quaranix.Backend.External.LocalProxy.Application.Extensions;
-using Quaranix.Backend.External.LocalProxy.Application.Models;
 using Quaranix.Backend.External.LocalProxy.Application.Services;
 using Quaranix.Backend.External.Shared.OAuth2.Models;
 using Microsoft.AspNetCore.Http;
