@@ -31,9 +31,9 @@ public class ExceptionMiddleware
             // last.
             await _next(httpContext);
         }
-        catch (AbstractFormattableException<ErrorInfo> koreApiException)
+        catch (Exception koreApiException) when (koreApiException is IFormattable formattable)
         {
-            await HandleAbstractFormattableException(httpContext, koreApiException);
+            await HandleAbstractFormattableException(httpContext, formattable);
         }
         catch (ApiException apiException)
         {
@@ -127,8 +127,7 @@ public class ExceptionMiddleware
         }
     }
 
-    private static async Task HandleAbstractFormattableException<T>(HttpContext httpContext,
-        AbstractFormattableException<T> exception) where T : ErrorInfo
+    private static async Task HandleAbstractFormattableException(HttpContext httpContext, IFormattable exception)
     {
         httpContext.Response.ContentType = "application/json";
         // Both the status and the body come from the exception itself.
