@@ -50,7 +50,8 @@ public class LocalProxyTests(StubFixture stub)
 
         var core = await client.GetAsync("/core/devices");
         Assert.Equal(HttpStatusCode.Forbidden, core.StatusCode);
-        Assert.Contains("ExternalApiException", await core.Content.ReadAsStringAsync());
+        // The reason goes to the log, not to the client.
+        Assert.Equal("No token for this device!", await core.Content.ReadAsStringAsync());
         Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync("/other")).StatusCode);
     }
 

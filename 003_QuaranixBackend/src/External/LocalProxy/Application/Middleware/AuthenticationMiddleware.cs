@@ -1,6 +1,7 @@
 using Quaranix.Backend.External.LocalProxy.Application.Services;
 using Quaranix.Backend.External.Shared.OAuth2.Models;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Logging;
 using System;
 using System.IO;
 using System.Net.Http;
@@ -22,16 +23,19 @@ namespace Quaranix.Backend.External.LocalProxy.Application.Middleware
     {
         private readonly ITokenService _tokenService;
         private readonly IIdentificationService _identificationService;
+        private readonly ILogger<AuthenticationMiddleware> _logger;
 
 
 
 
         public AuthenticationMiddleware(
             ITokenService tokenService,
-            IIdentificationService identificationService)
+            IIdentificationService identificationService,
+            ILogger<AuthenticationMiddleware> logger)
         {
             _tokenService = tokenService;
             _identificationService = identificationService;
+            _logger = logger;
         }
 
         public async Task InvokeAsync(HttpContext context, RequestDelegate next)
@@ -56,8 +60,10 @@ namespace Quaranix.Backend.External.LocalProxy.Application.Middleware
             }
             catch (Exception e)
             {
+                // The exception stays in the log; the client only learns that no token could be had.
+                _logger.LogError("{Exception}", e.ToString());
                 context.Response.StatusCode = StatusCodes.Status403Forbidden;
-                await context.Response.WriteAsync(e.ToString());
+                await context.Response.WriteAsync("No token for this device!");
                 return;
             }
 
