@@ -4,6 +4,7 @@ using Quaranix.Backend.External.Shared.OAuth2.Models;
 using Quaranix.Backend.Shared.Shared.ExceptionHandling;
 using Quaranix.Backend.Shared.Shared.ExceptionHandling.ExternalApi;
 using Microsoft.Extensions.Options;
+using Microsoft.AspNetCore.Http;
 
 namespace Quaranix.Backend.External.Shared.OAuth2.Services;
 
@@ -40,7 +41,7 @@ public class OAuth2Service(IHttpClientFactory clientFactory, IOptions<OAuth2Conf
             {
                 // A failed discovery is always reported as 503, with the provider's own status
                 // kept in the error info.
-                throw new ExternalApiException(503, new ExternalApiErrorInfo
+                throw new ExternalApiException(StatusCodes.Status503ServiceUnavailable, new ExternalApiErrorInfo
                 {
                     StatusCode = (int)response.StatusCode,
                     Message = response.ReasonPhrase ?? "",

@@ -1,3 +1,5 @@
+using Microsoft.AspNetCore.Http;
+
 namespace Quaranix.Backend.Shared.ExceptionHandling.BadRequest;
 
 /// <summary>
@@ -6,7 +8,7 @@ namespace Quaranix.Backend.Shared.ExceptionHandling.BadRequest;
 public class NoFileInRequestException() : BadRequestException(new ErrorInfo
 {
     Message = "No file to process found in request",
-    StatusCode = 400
+    StatusCode = StatusCodes.Status400BadRequest
 })
 {
 }

@@ -1,3 +1,5 @@
+using Microsoft.AspNetCore.Http;
+
 namespace Quaranix.Backend.Shared.ExceptionHandling.BadRequest;
 
 /// <summary>
@@ -6,5 +8,5 @@ namespace Quaranix.Backend.Shared.ExceptionHandling.BadRequest;
 public class NotConvertableException(string message) : BadRequestException(new ErrorInfo
 {
     Message = message,
-    StatusCode = 400
+    StatusCode = StatusCodes.Status400BadRequest
 });

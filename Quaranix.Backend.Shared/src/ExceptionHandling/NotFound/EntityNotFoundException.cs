@@ -1,10 +1,12 @@
+using Microsoft.AspNetCore.Http;
+
 namespace Quaranix.Backend.Shared.ExceptionHandling.NotFound;
 
 public class EntityNotFoundException : NotFoundException
 {
     public EntityNotFoundException(string resource, string type, string value) : base(new ErrorInfo
     {
-        StatusCode = 404,
+        StatusCode = StatusCodes.Status404NotFound,
         Message = $"Resource '{resource}' with {type} '{value}' could not be found"
     })
     {

@@ -1,3 +1,5 @@
+using Microsoft.AspNetCore.Http;
+
 namespace Quaranix.Backend.Shared.ExceptionHandling.NotFound;
 
 /// <summary>
@@ -5,6 +7,6 @@ namespace Quaranix.Backend.Shared.ExceptionHandling.NotFound;
 /// </summary>
 public class FileNotFound(string resource, string id) : NotFoundException(new ErrorInfo
 {
-    StatusCode = 404,
+    StatusCode = StatusCodes.Status404NotFound,
     Message = $"Resource '{resource}' with id '{id}' could not be found"
 });

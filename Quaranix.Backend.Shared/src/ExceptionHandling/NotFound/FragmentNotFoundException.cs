@@ -1,3 +1,5 @@
+using Microsoft.AspNetCore.Http;
+
 namespace Quaranix.Backend.Shared.ExceptionHandling.NotFound;
 
 public class FragmentNotFoundException : NotFoundException
@@ -7,7 +9,7 @@ public class FragmentNotFoundException : NotFoundException
     /// </summary>
     public FragmentNotFoundException(string name) : base(new ErrorInfo
     {
-        StatusCode = 404,
+        StatusCode = StatusCodes.Status404NotFound,
         Message = "Fragment '" + name + "' could not be found"
     })
     {

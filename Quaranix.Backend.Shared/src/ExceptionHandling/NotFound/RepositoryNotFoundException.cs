@@ -1,3 +1,5 @@
+using Microsoft.AspNetCore.Http;
+
 namespace Quaranix.Backend.Shared.ExceptionHandling.NotFound;
 
 public class RepositoryNotFoundException : NotFoundException
@@ -7,7 +9,7 @@ public class RepositoryNotFoundException : NotFoundException
     /// </summary>
     public RepositoryNotFoundException(Type type) : base(new ErrorInfo
     {
-        StatusCode = 404,
+        StatusCode = StatusCodes.Status404NotFound,
         Message = "No Repository found for type " + type.Name
     })
     {

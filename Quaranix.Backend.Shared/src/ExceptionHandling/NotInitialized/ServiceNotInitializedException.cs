@@ -1,3 +1,5 @@
+using Microsoft.AspNetCore.Http;
+
 namespace Quaranix.Backend.Shared.ExceptionHandling.NotInitialized;
 
 public class ServiceNotInitializedException : NotInitializedException
@@ -9,14 +11,14 @@ public class ServiceNotInitializedException : NotInitializedException
     /// </summary>
     public ServiceNotInitializedException(string serviceName): base(new ErrorInfo
     {
-        StatusCode = 503,
+        StatusCode = StatusCodes.Status503ServiceUnavailable,
         Message = "Service " + serviceName + " is not initialized."
     })
     {
 
         _errorInfo = new ErrorInfo
         {
-            StatusCode = 503,
+            StatusCode = StatusCodes.Status503ServiceUnavailable,
             Message = "Service " + serviceName + " is not initialized."
         };
     }

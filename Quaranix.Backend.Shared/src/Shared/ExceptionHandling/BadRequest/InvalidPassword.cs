@@ -1,5 +1,6 @@
 using Quaranix.Backend.Shared.ExceptionHandling;
 using Quaranix.Backend.Shared.ExceptionHandling.BadRequest;
+using Microsoft.AspNetCore.Http;
 
 namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.BadRequest;
 
@@ -9,5 +10,5 @@ namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.BadRequest;
 public class InvalidPassword(string message = "Invalid Password") : BadRequestException(new ErrorInfo
 {
     Message = message,
-    StatusCode = 400
+    StatusCode = StatusCodes.Status400BadRequest
 });

@@ -1,5 +1,6 @@
 using Quaranix.Backend.Shared.ExceptionHandling;
 using Quaranix.Backend.Shared.ExceptionHandling.BadRequest;
+using Microsoft.AspNetCore.Http;
 
 namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.BadRequest;
 
@@ -9,7 +10,7 @@ namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.BadRequest;
 public class InvalidTokenInformationException(string message) : BadRequestException(new ErrorInfo
 {
     Message = message,
-    StatusCode = 400
+    StatusCode = StatusCodes.Status400BadRequest
 })
 {
 }

@@ -1,4 +1,5 @@
 using Quaranix.Backend.Shared.ExceptionHandling;
+using Microsoft.AspNetCore.Http;
 
 namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.Configuration;
 
@@ -8,7 +9,7 @@ namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.Configuration;
 public class ConfigurationException(string componentName, string message) : AbstractFormattableException<ErrorInfo>(new ErrorInfo
 {
     Message = $"{componentName} is not configured properly: {message}",
-    StatusCode = 500
-}, 500)
+    StatusCode = StatusCodes.Status500InternalServerError
+}, StatusCodes.Status500InternalServerError)
 {
 }

@@ -1,4 +1,5 @@
 using Quaranix.Backend.Shared.ExceptionHandling;
+using Microsoft.AspNetCore.Http;
 
 namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.Conflict;
 
@@ -8,7 +9,7 @@ namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.Conflict;
 public class ConflictException(string message = "conflict") : AbstractFormattableException<ErrorInfo>(new ErrorInfo
 {
     Message = message,
-    StatusCode = 409
-}, 409)
+    StatusCode = StatusCodes.Status409Conflict
+}, StatusCodes.Status409Conflict)
 {
 }

@@ -1,4 +1,5 @@
 using Quaranix.Backend.Shared.ExceptionHandling;
+using Microsoft.AspNetCore.Http;
 
 namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.ExecutionException;
 
@@ -11,8 +12,8 @@ public class ExcecutionException : AbstractFormattableException<ExecutionErrorIn
     {
         Message = message,
         OriginalExceptionName = orignalExceptionName,
-        StatusCode = 500
-    }, 500)
+        StatusCode = StatusCodes.Status500InternalServerError
+    }, StatusCodes.Status500InternalServerError)
     {
     }
 }

@@ -1,4 +1,5 @@
 using Quaranix.Backend.Shared.ExceptionHandling;
+using Microsoft.AspNetCore.Http;
 
 namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.Forbidden;
 
@@ -9,7 +10,7 @@ public class ActionForbiddenException : ForbiddenException
     /// </summary>
     public ActionForbiddenException(string action, string resource) : base(new ErrorInfo
     {
-        StatusCode = 403,
+        StatusCode = StatusCodes.Status403Forbidden,
         Message = $"Action '{action}' not allowed on resource '{resource}'"
     })
     {

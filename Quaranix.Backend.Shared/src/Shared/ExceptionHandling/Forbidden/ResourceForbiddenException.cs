@@ -1,4 +1,5 @@
 using Quaranix.Backend.Shared.ExceptionHandling;
+using Microsoft.AspNetCore.Http;
 
 namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.Forbidden;
 
@@ -9,7 +10,7 @@ public class ResourceForbiddenException : ForbiddenException
     /// </summary>
     public ResourceForbiddenException(string resource, int id) : base(new ErrorInfo
     {
-        StatusCode = 403,
+        StatusCode = StatusCodes.Status403Forbidden,
         Message = $"Access to '{resource}' not allowed with id '{id}'"
     })
     {

@@ -1,4 +1,5 @@
 using Quaranix.Backend.Shared.ExceptionHandling;
+using Microsoft.AspNetCore.Http;
 
 namespace Quaranix.Backend.Shared.Shared.ExceptionHandling.TooManyRequests;
 
@@ -10,8 +11,8 @@ public class TooManyRequestsException : AbstractFormattableException<ErrorInfo>
     public TooManyRequestsException(string message) : base(new ErrorInfo
     {
         Message = message,
-        StatusCode = 429
-    }, 429 /*Too many requests*/)
+        StatusCode = StatusCodes.Status429TooManyRequests
+    }, StatusCodes.Status429TooManyRequests)
     {
     }
 }
