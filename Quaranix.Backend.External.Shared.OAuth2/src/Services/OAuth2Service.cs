@@ -82,9 +82,7 @@ public class OAuth2Service(IHttpClientFactory clientFactory, IOptions<OAuth2Conf
             });
         }
 
-        var result = await response.Content.ReadFromJsonAsync<Token>();
-
-        return result;
+        return await response.Content.ReadFromJsonAsync<Token>();
     }
 
     public async Task<TokenResponse> RequestTokenFromCredentials(string username, string password)

@@ -72,7 +72,7 @@ namespace Quaranix.Backend.External.LocalProxy.Application.Middleware
             if (token is null)
             {
                 context.Response.StatusCode = StatusCodes.Status403Forbidden;
-                await context.Response.WriteAsync($"No token for this device!");
+                await context.Response.WriteAsync("No token for this device!");
                 return;
             }
 
