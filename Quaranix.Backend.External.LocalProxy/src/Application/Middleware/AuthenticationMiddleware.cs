@@ -54,21 +54,17 @@ namespace Quaranix.Backend.External.LocalProxy.Application.Middleware
 
             try
             {
-                // If getting the token throws, the request ends here with 403 and the rest of the
-                // pipeline never runs.
                 token = await this._tokenService.GetToken();
             }
             catch (Exception e)
             {
                 // The exception stays in the log; the client only learns that no token could be had.
                 _logger.LogError("{Exception}", e.ToString());
-                context.Response.StatusCode = StatusCodes.Status403Forbidden;
-                await context.Response.WriteAsync("No token for this device!");
-                return;
+                token = null;
             }
 
-            // A missing token also ends the request with 403, so a /core request never continues
-            // without an Authorization header.
+            // A missing token, or one that could not be had, ends the request with 403, so a /core
+            // request never continues without an Authorization header.
             if (token is null)
             {
                 context.Response.StatusCode = StatusCodes.Status403Forbidden;
